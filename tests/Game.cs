@@ -1,0 +1,38 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+// The engine's state is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Plays the game through the example's own start and command reader, as a player types.</summary>
+static class Game
+{
+	public const string NewGame = "wait 0.6;click ButtonPush01;wait 1.1;";
+
+	/// <summary>Commands are separated by ';'. Returns all that the game printed.</summary>
+	public static string Play(string commands, params string[] options)
+	{
+		ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true };
+		start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Example.dll"));
+		foreach (string option in options)
+			start.ArgumentList.Add(option);
+		using Process game = Process.Start(start);
+		game.StandardInput.Write(commands.Replace(';', '\n'));
+		game.StandardInput.Close();
+		string output = game.StandardOutput.ReadToEnd();
+		game.WaitForExit();
+		Assert.DoesNotContain("has no receiver", output);
+		Assert.DoesNotContain("Error:", output);
+		return output;
+	}
+
+	/// <summary>What `show NAME` or `prefs` printed, the last time it was asked.</summary>
+	public static string Line(string output, string start)
+	{
+		int at = output.LastIndexOf("\n" + start, StringComparison.Ordinal);
+		Assert.True(at >= 0, "no line " + start);
+		return output.Substring(at + 1).Split('\n')[0];
+	}
+}
