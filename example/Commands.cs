@@ -86,7 +86,7 @@ public static class Commands
 			return;
 		}
 		Transform t = go.transform;
-		List<string> parts = new List<string> { name + ": position " + t.position, "local " + t.localPosition, "scale " + t.localScale, "rotation " + t.eulerAngles.z.ToString(CultureInfo.InvariantCulture) };
+		List<string> parts = new List<string> { name + ": position " + t.position, "local " + t.localPosition, "scale " + t.localScale, "rotation " + t.eulerAngles.z.ToString("0.###", CultureInfo.InvariantCulture) };
 		if (go.GetComponent<SpriteRenderer>() is SpriteRenderer sr)
 			parts.Add("sprite " + (sr.sprite?.name ?? "none") + " color " + sr.color);
 		if (go.GetComponent<Renderer>() is Renderer r)

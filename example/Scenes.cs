@@ -53,9 +53,9 @@ public static class Scenes
 		bob.ZahyouY = 1.5f;
 		bob.PlayTimes = 1f;
 		KumoMoveing cloud = Obj("Kumo", null, 0f, 3f).AddComponent<KumoMoveing>();
-		cloud.Idouryou = -0.02f;
-		cloud.XXsmall = -6f;
-		cloud.XXbig = 6f;
+		cloud.Idouryou = -0.05f;
+		cloud.XXsmall = -2f;
+		cloud.XXbig = 2f;
 		GameObject logo = Obj("TitleLogo");
 		logo.AddComponent<Image>();
 		Localizer localizer = logo.AddComponent<Localizer>();

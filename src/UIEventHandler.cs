@@ -702,7 +702,7 @@ public class UIEventHandler : MonoBehaviour
         // This only works when Item15 is in state 2. Otherwise the click is ignored with no sound.
         if(Item15ButtonC == 2)
         {
-            GameObject.Find("SoundManegers").SendMessage("SE_02");
+            GameObject.Find("SoundManegers").SendMessage("SE_002");
             PlayerPrefs.SetInt("Item15", 3);
             PlayerPrefs.SetInt("Item17", 3);
             PlayerPrefs.SetInt("Item18", 1);

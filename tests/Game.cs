@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 // The engine's state is static: one test at a time.
@@ -9,7 +10,7 @@ using Xunit;
 /// <summary>Plays the game through the example's own start and command reader, as a player types.</summary>
 static class Game
 {
-	public const string NewGame = "wait 0.6;click ButtonPush01;wait 1.1;";
+	public const string NewGame = "wait 0.6;click ButtonPush01;wait 1.6;";
 
 	/// <summary>Commands are separated by ';'. Returns all that the game printed.</summary>
 	public static string Play(string commands, params string[] options)
@@ -26,6 +27,27 @@ static class Game
 		Assert.DoesNotContain("has no receiver", output);
 		Assert.DoesNotContain("Error:", output);
 		return output;
+	}
+
+	/// <summary>Continues a saved game: the prefs ("Key=1 Key=2", with a SceneNO above 0) as a saved game holds them.</summary>
+	public static string Resume(string saved, string commands, params string[] options)
+	{
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, saved.Replace(' ', '\n'));
+		return Play("wait 0.6;click ButtonPush01;click ButtonPush02;wait 1.6;" + commands, [.. options, "--prefs", file]);
+	}
+
+	/// <summary>Every line that starts so, in the order printed.</summary>
+	public static string[] Lines(string output, string start)
+	{
+		return output.Split('\n').Where(l => l.StartsWith(start, StringComparison.Ordinal)).ToArray();
+	}
+
+	/// <summary>Each object's last `show` line holds what is expected of it.</summary>
+	public static void Shows(string output, params (string name, string expected)[] checks)
+	{
+		foreach ((string name, string expected) in checks)
+			Assert.Contains(expected, Line(output, name + ":"));
 	}
 
 	/// <summary>What `show NAME` or `prefs` printed, the last time it was asked.</summary>
