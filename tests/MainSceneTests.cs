@@ -133,8 +133,8 @@ public class MainSceneTests
 			Game.Line(output, "prefs").Split(' ').Where(p => !p.StartsWith("Flag") && !p.StartsWith("Item13")));
 		Assert.Contains("sprite Texture02", Game.Lines(output, "ItemWaku01:")[0]);
 		Assert.Contains("sprite Texture05", Game.Lines(output, "ItemWaku01:")[1]);
-		Game.Shows(output, ("ItemWaku01", "sprite Texture06"), ("ItemWakuSS", "local (0, 15, 10)"), ("Toub019", "none"), ("Toub041", "collider on"),
-			("Toub061", "collider on"), ("kami01", "none"), ("Mikazukisan01", "color (1, 1, 1, 1)"), ("Hirakidoor01", "position (-1.47, -1.14, 0)"),
+		Game.Shows(output, ("ItemWaku01", "sprite Texture06"), ("ItemWakuSS", "local (0, 15, 10)"), ("Toub019", ": none"), ("Toub041", "collider on"),
+			("Toub061", "collider on"), ("kami01", ": none"), ("Mikazukisan01", "color (1, 1, 1, 1)"), ("Hirakidoor01", "position (-1.47, -1.14, 0)"),
 			("Toub027", "collider on"), ("saisenopn01", "color (1, 1, 1, 1)"), ("MainCamera", "position (10, -80, -10)"), ("sliddoor05", "collider on"), ("jyute01", "color (1, 1, 1, 1)"));
 		Assert.Contains("sprite Texture01", Game.Lines(output, "kami01:")[0]);
 		Assert.Contains("play sound17", output);
@@ -144,7 +144,7 @@ public class MainSceneTests
 			+ "click Toub065;wait 0.4;show MainCamera;prefs");
 		Assert.Equal("prefs Flag007=1 Item06=3 Item07=1 Item18=3 Item19=3 SceneNO=1 TTFlag=1", Game.Line(output, "prefs"));
 		Game.Shows(output, ("ItemBig06cp", "image on"), ("ItemBig07", "image on"), ("ItemWaku02", "sprite Texture04"), ("Toub065", "collider on"),
-			("Tottehenka02a", "color (1, 1, 1, 1)"), ("Chichin01", "none"), ("Chichin02", "material alpha 0"), ("MainCamera", "position (120, -80, -10)"));
+			("Tottehenka02a", "color (1, 1, 1, 1)"), ("Chichin01", ": none"), ("Chichin02", "material alpha 0"), ("MainCamera", "position (120, -80, -10)"));
 		Assert.Contains("play sound16", output);
 	}
 
@@ -156,5 +156,49 @@ public class MainSceneTests
 		Assert.Contains("play sound02", output.Split("ItemBig17:")[1]);
 		Game.Shows(output, ("ItemBig18", "image on"), ("ItemWaku05", "sprite Texture04"));
 		Assert.Equal("prefs Item15=3 Item17=3 Item18=1 SceneNO=20", Game.Line(output, "prefs"));
+	}
+
+	[Fact]
+	public void J21_Resume()
+	{
+		string output = Game.Resume("SceneNO=22 Flag001=1 Flag003=1 Item01=3 Item02=1 Item07=2 MokuFlug01=3",
+			"show MainCamera;show Bg0102nobi;show Toub013;show Toub015;show Toub028;show Toub031;show kazupanel01;show kazupanel02;show kazupanel03;"
+			+ "show ItemWaku01;show ItemWaku02;show ItemWakuSS;show Toub011;show Toub019b;show Panehame01;prefs;click ItemWaku02;prefs");
+		Game.Shows(output, ("MainCamera", Room(22)), ("Bg0102nobi", "color (1, 1, 1, 1)"), ("Toub013", "collider off"), ("Toub015", "collider on"), ("Toub028", ": none"),
+			("Toub031", "position (70, -40.2, 0)"), ("Toub031", "collider on"), ("kazupanel01", "sprite Texture03"), ("kazupanel02", "sprite Texture05"), ("kazupanel03", "sprite Texture04"),
+			("ItemWaku01", "sprite Texture02"), ("ItemWaku02", "sprite Texture04"), ("ItemWakuSS", "local (0, 15, 10)"), ("Toub011", ": none"), ("Toub019b", ": none"), ("Panehame01", "sprite Texture04"));
+		// The selected Item07 comes back as held: one tap selects it again.
+		Assert.Equal(new[] { "Item07=1", "Item07=2" }, Game.Lines(output, "prefs").Select(l => l.Split(' ').Single(p => p.StartsWith("Item07"))));
+	}
+
+	[Fact]
+	public void J21_ARestartRestoresEachSolvedPuzzle()
+	{
+		(string name, string expected)[] restored = {
+			("Toub040", ": none"), ("ShikakubtnsT1", ": none"), ("Shikakubtn06", "color (1, 1, 1, 1)"), ("Hashigoori", "position (29.06, -58.05, 0)"),
+			("Toub043", "collider on"), ("btnwbbs", ": none"), ("WBbtn11", "sprite Texture02"), ("WBbtn10", "sprite Texture01"), ("Toub062", "position (110, -60.8, 0)"),
+			("Toub062", "collider on"), ("TouCC01", ": none"), ("CCC03b", "color (0.21, 0.65, 1, 1)"), ("Tottehenka01b", "color (1, 1, 1, 1)"), ("MokuHamebtns", ": none"),
+			("Toub033", "collider on"), ("Toub060", ": none"), ("kami02", ": none"), ("Toub061", ": none"), ("ItemWaku01", "sprite Texture06"), ("Toub050", ": none"),
+			("Toub051", "collider on"), ("saisenopn03", "color (1, 1, 1, 1)"), ("sliddoor05", "collider on"), ("jyute02", "color (1, 1, 1, 1)"), ("Toub010", ": none"),
+			("Hirakidoor02", ": none"), ("Mikazukisan03", "color (1, 1, 1, 1)"), ("Toub027", "collider on"), ("Chichin02", ": none"), ("Toub058", ": none"),
+			("Toub064", "collider on"), ("Tottehenka02b", "color (1, 1, 1, 0)"), ("Tottehenka03a", "color (1, 1, 1, 1)"),
+			("Toub044", ": none"), ("Toub047", ": none"), ("Toub025", ": none"), ("Toub026", ": none"), ("ItemWaku05", "sprite Texture05"),
+		};
+		string output = Game.Resume("SceneNO=29 Flag004=1 Flag005=1 Flag006=1 Flag007=1 MokuFlug01=3 MokuFlug02=4 MokuFlug03=1 MokuFlug04=2 Item04=3 KamiFlag=1 "
+			+ "Item11=3 Item12=3 Item16=3 Item18=3 TTFlag=1 Item08=3 Item09=3", string.Concat(restored.Select(r => "show " + r.name + ";")) + "show MainCamera");
+		Game.Shows(output, restored);
+		Game.Shows(output, ("MainCamera", "position (120, -80, -10)"));
+	}
+
+	[Fact]
+	public void J22_Sliders()
+	{
+		string output = Game.Play(Game.NewGame + "drag sliddoor01 -60 0;show sliddoor01;drag sliddoor01 -600 0;show sliddoor01;drag sliddoor01 600 0;show sliddoor01;"
+			+ "drag sliddoor03 0 60;show sliddoor03;drag sliddoor03 0 600;show sliddoor03;drag sliddoor03 0 -600;show sliddoor03;drag sliddoor05 -60 0;show sliddoor05");
+		Assert.Equal(new[] { "(28.5, -40.5, 0)", "(28, -40.5, 0)", "(29.5, -40.5, 0)" }, Game.Lines(output, "sliddoor01:").Select(l => l.Split(" local")[0].Substring(21)));
+		Assert.Equal(new[] { "(70, -38.5, 0)", "(70, -37.5, 0)", "(70, -39, 0)" }, Game.Lines(output, "sliddoor03:").Select(l => l.Split(" local")[0].Substring(21)));
+		Assert.Equal(6, Game.Lines(output, "play sound22").Length);
+		Assert.Contains("nothing was hit: sliddoor05", output);
+		Assert.Contains("position (19, -61, 0)", Game.Line(output, "sliddoor05:"));
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -31,5 +32,23 @@ public class PartsTests
 			Assert.Equal("Texture" + i.ToString("00"), shown.sprite.name);
 		}
 		Assert.DoesNotContain("has no receiver", log.ToString());
+	}
+
+	[Theory]
+	[InlineData("Japanese", "Idou001")]
+	[InlineData("English", "Idou002")]
+	public void J24_MovingParts(string language, string logo)
+	{
+		string output = Game.Play("show Chochin;wait 0.5;show Kumo;show Chochin;wait 0.5;show Kazaguruma;show Chochin;wait 0.2;show Kumo;wait 0.8;show Chochin;show TitleLogo;"
+			+ "click ToubOyaji;show ojibashiri03;show ToubOyaji;wait 0.5;show Kuruoyaji(Clone);wait 0.7;show ojibashiri03;show ToubOyaji;show Kuruoyaji(Clone)", "--language", language);
+		Assert.Contains("rotation -90", Game.Line(output, "Kazaguruma:"));
+		Assert.Equal(new[] { "1", "1.375", "1.5", "1" }, Game.Lines(output, "Chochin:").Select(l => l.Split(", ")[1]));
+		Assert.Equal(new[] { "(-1.5, 3, 0)", "(0.45, 3, 1.3)" }, Game.Lines(output, "Kumo:").Select(l => l.Split(" local")[0].Substring(15)));
+		Assert.Contains("image on " + logo, Game.Line(output, "TitleLogo:"));
+		Assert.Contains("play sound11", output);
+		Assert.Contains("position (-2.56, -20, 1.3)", Game.Lines(output, "ojibashiri03:")[0]);
+		Assert.Contains("collider off", Game.Lines(output, "ToubOyaji:")[0]);
+		Assert.Matches("position \\(-2.41, [1-3]\\.[0-9]+, 1.3\\).* rotation -[1-6][0-9][0-9]", Game.Lines(output, "Kuruoyaji(Clone):")[0]);
+		Game.Shows(output, ("ojibashiri03", "position (-2.56, 0.24, 1.3)"), ("ToubOyaji", "collider on"), ("Kuruoyaji(Clone)", ": none"));
 	}
 }
