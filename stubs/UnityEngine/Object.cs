@@ -85,6 +85,8 @@ namespace UnityEngine
 		/// <summary>Calls the named method, public or private, with no arguments, on every MonoBehaviour here.</summary>
 		public void SendMessage(string methodName)
 		{
+			if (destroyed)
+				return;
 			bool received = false;
 			foreach (MonoBehaviour mb in components.OfType<MonoBehaviour>().ToList())
 				received |= EngineHost.Call(mb, methodName);
