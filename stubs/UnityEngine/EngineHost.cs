@@ -10,7 +10,7 @@ namespace UnityEngine
 {
 	public static class EngineHost
 	{
-		public const float FrameTime = 1f / 60f;
+		internal const float FrameTime = 1f / 60f;
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
@@ -20,8 +20,6 @@ namespace UnityEngine
 		static string sceneToLoad;
 		internal static double now;
 		internal static bool mouseUp, mouseUpNext;
-
-		public static IReadOnlyList<GameObject> Objects => objects;
 
 		public static void RegisterScene(string name, Action build)
 		{
