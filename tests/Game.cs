@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // The engine's state is static: one test at a time.
@@ -41,6 +42,12 @@ static class Game
 	public static string[] Lines(string output, string start)
 	{
 		return output.Split('\n').Where(l => l.StartsWith(start, StringComparison.Ordinal)).ToArray();
+	}
+
+	/// <summary>What each `show NAME` line gave the field, in the order printed: "(28.5, -40.5, 0)" for position, "on" for collider.</summary>
+	public static string[] Field(string output, string name, string field)
+	{
+		return Lines(output, name + ":").Select(l => Regex.Match(l, " " + field + @" (\([^)]*\)|\S+)").Groups[1].Value).ToArray();
 	}
 
 	/// <summary>Each object's last `show` line holds what is expected of it.</summary>

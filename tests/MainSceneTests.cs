@@ -5,7 +5,7 @@ public class MainSceneTests
 {
 	static string Room(int room) => room <= 16 ? $"position ({(room - 1) * 10}, -40, -10)" : $"position ({(room - 17) * 10}, -60, -10)";
 
-	static string[] Cameras(string output) => Game.Lines(output, "MainCamera:").Select(l => l.Split(" local")[0].Substring(12)).ToArray();
+	static string[] Cameras(string output) => Game.Field(output, "MainCamera", "position").Select(p => "position " + p).ToArray();
 
 	/// <summary>Which of the three arrows the n-th look at them showed: "+" on, "-" off.</summary>
 	static string Arrows(string output, int n) => string.Concat(new[] { "1", "2", "3" }.Select(a => Game.Lines(output, "Yajirushi0" + a + ":")[n].Contains("image on") ? "+" : "-"));
@@ -114,9 +114,9 @@ public class MainSceneTests
 		string output = Game.Play(Game.NewGame + "click Toub011;click Toub012;click ItemWaku01;show ItemWakuSS;prefs;click ItemWaku03;show ItemWakuSS;prefs;"
 			+ "click ItemWaku03;show ItemWakuSS;prefs;hold ItemWaku01 0.55;show CanvasItems;hold ItemWaku01 0.65;show CanvasItems;show ItemBig01;show ItemBig09;"
 			+ "click ButtonPush08;show CanvasItems");
-		Assert.Equal(new[] { "local (-2.2, -3.4, 10)", "local (0, -3.4, 10)", "local (0, 15, 10)" }, Game.Lines(output, "ItemWakuSS:").Select(l => l.Split(" scale")[0].Substring(l.IndexOf("local"))));
+		Assert.Equal(new[] { "(-2.2, -3.4, 10)", "(0, -3.4, 10)", "(0, 15, 10)" }, Game.Field(output, "ItemWakuSS", "local"));
 		Assert.Equal(new[] { "prefs Item01=2 Item09=1", "prefs Item01=1 Item09=2", "prefs Item01=1 Item09=1" }, Game.Lines(output, "prefs"));
-		Assert.Equal(new[] { "canvas off", "canvas on", "canvas off" }, Game.Lines(output, "CanvasItems:").Select(l => l.Substring(l.IndexOf("canvas"))));
+		Assert.Equal(new[] { "off", "on", "off" }, Game.Field(output, "CanvasItems", "canvas"));
 		Game.Shows(output, ("ItemBig01", "image on"), ("ItemBig09", "image off"));
 	}
 
@@ -195,8 +195,8 @@ public class MainSceneTests
 	{
 		string output = Game.Play(Game.NewGame + "drag sliddoor01 -60 0;show sliddoor01;drag sliddoor01 -600 0;show sliddoor01;drag sliddoor01 600 0;show sliddoor01;"
 			+ "drag sliddoor03 0 60;show sliddoor03;drag sliddoor03 0 600;show sliddoor03;drag sliddoor03 0 -600;show sliddoor03;drag sliddoor05 -60 0;show sliddoor05");
-		Assert.Equal(new[] { "(28.5, -40.5, 0)", "(28, -40.5, 0)", "(29.5, -40.5, 0)" }, Game.Lines(output, "sliddoor01:").Select(l => l.Split(" local")[0].Substring(21)));
-		Assert.Equal(new[] { "(70, -38.5, 0)", "(70, -37.5, 0)", "(70, -39, 0)" }, Game.Lines(output, "sliddoor03:").Select(l => l.Split(" local")[0].Substring(21)));
+		Assert.Equal(new[] { "(28.5, -40.5, 0)", "(28, -40.5, 0)", "(29.5, -40.5, 0)" }, Game.Field(output, "sliddoor01", "position"));
+		Assert.Equal(new[] { "(70, -38.5, 0)", "(70, -37.5, 0)", "(70, -39, 0)" }, Game.Field(output, "sliddoor03", "position"));
 		Assert.Equal(6, Game.Lines(output, "play sound22").Length);
 		Assert.Contains("nothing was hit: sliddoor05", output);
 		Assert.Contains("position (19, -61, 0)", Game.Line(output, "sliddoor05:"));

@@ -43,7 +43,7 @@ public class PartsTests
 			+ "click ToubOyaji;show ojibashiri03;show ToubOyaji;wait 0.5;show Kuruoyaji(Clone);wait 0.7;show ojibashiri03;show ToubOyaji;show Kuruoyaji(Clone)", "--language", language);
 		Assert.Contains("rotation -90", Game.Line(output, "Kazaguruma:"));
 		Assert.Equal(new[] { "1", "1.375", "1.5", "1" }, Game.Lines(output, "Chochin:").Select(l => l.Split(", ")[1]));
-		Assert.Equal(new[] { "(-1.5, 3, 0)", "(0.45, 3, 1.3)" }, Game.Lines(output, "Kumo:").Select(l => l.Split(" local")[0].Substring(15)));
+		Assert.Equal(new[] { "(-1.5, 3, 0)", "(0.45, 3, 1.3)" }, Game.Field(output, "Kumo", "position"));
 		Assert.Contains("image on " + logo, Game.Line(output, "TitleLogo:"));
 		Assert.Contains("play sound11", output);
 		Assert.Contains("position (-2.56, -20, 1.3)", Game.Lines(output, "ojibashiri03:")[0]);

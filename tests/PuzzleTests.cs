@@ -36,9 +36,9 @@ public class PuzzleTests
 		Assert.Equal(new[] { "SceneNO=4", "SceneNO=13", "SceneNO=13", "SceneNO=13", "SceneNO=13", "SceneNO=25" }, Game.Lines(output, "prefs").Select(l => l.Split(' ').Last()));
 		Assert.Equal(new[] { false, false, false, true, true, true }, Game.Lines(output, "prefs").Select(l => l.Contains("Item06=1")));
 		Assert.Contains("play sound19", output);
-		Assert.Equal(new[] { "collider on", "collider off" }, Game.Lines(output, "Toub048:").Select(l => l.Substring(l.IndexOf("collider"))));
-		Assert.Equal(new[] { "collider on", "collider off", "collider off" }, Game.Lines(output, "Toub049:").Select(l => l.Substring(l.IndexOf("collider"))));
-		Assert.Equal(new[] { "color (1, 1, 1, 1)", "color (1, 1, 1, 0)" }, Game.Lines(output, "Bg2303:").Select(l => l.Split(" material")[0].Substring(l.IndexOf("color"))));
+		Assert.Equal(new[] { "on", "off" }, Game.Field(output, "Toub048", "collider"));
+		Assert.Equal(new[] { "on", "off", "off" }, Game.Field(output, "Toub049", "collider"));
+		Assert.Equal(new[] { "(1, 1, 1, 1)", "(1, 1, 1, 0)" }, Game.Field(output, "Bg2303", "color"));
 		Game.Shows(output, ("Bg2304", "color (1, 1, 1, 1)"));
 	}
 
@@ -47,7 +47,7 @@ public class PuzzleTests
 	{
 		string output = Game.Play(Game.NewGame + string.Concat(Enumerable.Repeat("click Toub028;show kazupanel01;", 8)) + Clicks("Toub029", 4) + Clicks("Toub030", 1)
 			+ "show Toub031;prefs;" + Clicks("Toub030", 2) + "show Toub028;show kazupanel03;wait 0.1;show Toub031;wait 0.2;show Toub031;prefs");
-		Assert.Equal(new[] { 2, 3, 4, 5, 6, 1, 2, 3 }.Select(n => "sprite Texture0" + n), Game.Lines(output, "kazupanel01:").Select(l => l.Split(" color")[0].Substring(l.IndexOf("sprite"))));
+		Assert.Equal(new[] { 2, 3, 4, 5, 6, 1, 2, 3 }.Select(n => "Texture0" + n), Game.Field(output, "kazupanel01", "sprite"));
 		Assert.Contains("collider off", Game.Lines(output, "Toub031:")[0]);
 		Assert.Equal("prefs ", Game.Lines(output, "prefs")[0]);
 		Assert.Contains("collider off", Game.Lines(output, "Toub031:")[1]);

@@ -55,7 +55,7 @@ public class TitleTests
 		File.WriteAllText(prefs, Saved.Replace(' ', '\n'));
 		string output = Game.Play("wait 0.6;click ButtonPush01;show CanvasInfo;click ButtonPush06;show CanvasInfo;click ButtonPush01;click ButtonPush02;wait 1.1;"
 			+ "show MainCamera;prefs;click ButtonPush05;show CanvasInfo;click ButtonPush06;show CanvasInfo", "--prefs", prefs);
-		Assert.Equal(new[] { "canvas on", "canvas off", "canvas on", "canvas off" }, Game.Lines(output, "CanvasInfo:").Select(l => l.Substring(l.IndexOf("canvas"))));
+		Assert.Equal(new[] { "on", "off", "on", "off" }, Game.Field(output, "CanvasInfo", "canvas"));
 		Assert.Contains("ad: interstitial show HomeScreen", output);
 		Assert.Contains("position (20, -40, -10)", Game.Line(output, "MainCamera:"));
 		Assert.Equal("prefs Item01=1 SceneNO=3", Game.Line(output, "prefs"));
