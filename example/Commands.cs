@@ -1,5 +1,5 @@
 // The command reader: one command a line, so that a file of them can be piped in. Taps and drags
-// reach an object only as a raycast would.
+// reach an object only as Press checks.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,6 +29,7 @@ public static class Commands
 				Press(w[1], go => {
 					Send<IPointerDownHandler>(go, h => h.OnPointerDown(new PointerEventData()));
 					EngineHost.RunSeconds(Number(w[2]));
+					Send<IPointerClickHandler>(go, h => h.OnPointerClick(new PointerEventData()));
 				});
 				break;
 			case "drag":
@@ -56,11 +57,13 @@ public static class Commands
 
 	static float Number(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
-	/// <summary>Hit: the object exists, its collider and image, if any, are enabled, and no canvas on it or above it is off.</summary>
+	/// <summary>Hit: the object exists, its collider and image, if any, are enabled, no canvas on it or above it is off,
+	/// and CanvasFade is not covering the screen.</summary>
 	static void Press(string name, Action<GameObject> act)
 	{
 		GameObject go = GameObject.Find(name);
-		bool hit = go != null && go.GetComponent<BoxCollider>()?.enabled != false && go.GetComponent<Image>()?.enabled != false;
+		bool hit = go != null && go.GetComponent<BoxCollider>()?.enabled != false && go.GetComponent<Image>()?.enabled != false
+			&& GameObject.Find("CanvasFade")?.GetComponent<Canvas>().enabled != true;
 		for (Transform t = go?.transform; hit && t != null; t = t.parent)
 			hit = t.gameObject.GetComponent<Canvas>()?.enabled != false;
 		if (hit)

@@ -15,7 +15,7 @@ public class MainSceneTests
 	[Fact]
 	public void J9_RoomArrows()
 	{
-		string output = Game.Play(Game.NewGame + "click Yajirushi01;show MainCamera;click Yajirushi01;show MainCamera;click Yajirushi02;show MainCamera;"
+		string output = Game.Play(Game.NewGame + "hold Yajirushi01 0.3;show MainCamera;click Yajirushi01;show MainCamera;click Yajirushi02;show MainCamera;"
 			+ "click Yajirushi02;show MainCamera;" + LookAtArrows + "click Yajirushi03;"
 			+ "click Toub001;show MainCamera;" + LookAtArrows + "click Yajirushi03;show MainCamera;"
 			+ "drag sliddoor03 0 120;show sliddoor03;click Toub017;show sliddoor03");

@@ -46,7 +46,7 @@ public class PuzzleTests
 	public void J15_NumberPanels()
 	{
 		string output = Game.Play(Game.NewGame + string.Concat(Enumerable.Repeat("click Toub028;show kazupanel01;", 8)) + Clicks("Toub029", 4) + Clicks("Toub030", 1)
-			+ "show Toub031;prefs;" + Clicks("Toub030", 2) + "show Toub028;show kazupanel03;wait 0.1;show Toub031;wait 0.2;show Toub031;prefs");
+			+ "show Toub031;prefs;" + Clicks("Toub030", 2) + "show Toub028;show kazupanel03;wait 0.1;show Toub031;wait 0.2;show Toub031;prefs;click Toub029");
 		Assert.Equal(new[] { 2, 3, 4, 5, 6, 1, 2, 3 }.Select(n => "Texture0" + n), Game.Field(output, "kazupanel01", "sprite"));
 		Assert.Contains("collider off", Game.Lines(output, "Toub031:")[0]);
 		Assert.Equal("prefs ", Game.Lines(output, "prefs")[0]);
@@ -54,18 +54,23 @@ public class PuzzleTests
 		Game.Shows(output, ("Toub028", ": none"), ("kazupanel03", "sprite Texture04"), ("Toub031", "position (70, -40.2, 0)"), ("Toub031", "collider on"));
 		Assert.Equal("prefs Flag003=1", Prefs(output));
 		Assert.Single(Game.Lines(output, "play sound04"));
+		// The solved panels' taps are gone with Toub028, after a restart too.
+		Assert.Contains("nothing was hit: Toub029", output);
+		Assert.Contains("nothing was hit: Toub030", Game.Resume("SceneNO=3 Flag003=1", "click Toub030"));
 	}
 
 	[Fact]
 	public void J16_ColourSwatches()
 	{
 		string allButOne = Clicks("TouCC01", 5) + Clicks("TouCC02", 2) + Clicks("TouCC03", 3);
-		string output = Game.Resume("SceneNO=3 Item04=3", "click TouCC01;show CCC01a;" + allButOne + "prefs;click TouCC03;show CCC01a;show CCC02b;show CCC03a;show TouCC01;show Toub064;show Tottehenka01a;prefs");
+		string output = Game.Resume("SceneNO=3 Item04=3", "click TouCC01;show CCC01a;" + allButOne + "prefs;click TouCC03;show CCC01a;show CCC02b;show CCC03a;show TouCC01;show Toub064;show Tottehenka01a;prefs;click TouCC02");
 		Assert.Contains("color (0.14, 0.65, 0.14, 1)", Game.Lines(output, "CCC01a:")[0]);
 		Assert.DoesNotContain("Flag007", Game.Lines(output, "prefs")[0]);
 		Game.Shows(output, ("CCC01a", "color (0.85, 0.75, 0, 1)"), ("CCC02b", "color (0.86, 0, 0, 1)"), ("CCC03a", "color (0.21, 0.65, 1, 1)"),
 			("TouCC01", ": none"), ("Toub064", "collider on"), ("Tottehenka01a", "color (1, 1, 1, 1)"));
 		Assert.Contains("Flag007=1", Prefs(output));
+		Assert.Contains("nothing was hit: TouCC02", output);
+		Assert.Contains("nothing was hit: TouCC03", Game.Resume("SceneNO=3 Flag007=1", "click TouCC03"));
 
 		// Before Item04 is used the right colours open nothing; seven taps come back to white.
 		output = Game.Play(Game.NewGame + "click TouCC01;" + allButOne + "click TouCC03;prefs;show Toub064;" + Clicks("TouCC02", 5) + "show CCC02a");
@@ -92,7 +97,7 @@ public class PuzzleTests
 	[Fact]
 	public void J18_InsetSlots()
 	{
-		string output = Game.Resume("SceneNO=17 Item02=1 Item05=1 Item10=1 Item13=1", "click MokuHamebtn01;prefs;click ItemWaku01;click MokuHamebtn01;show Panehame01;prefs;"
+		string output = Game.Resume("SceneNO=17 Item02=1 Item05=1 Item10=1 Item13=1", "show Panehame01;click MokuHamebtn01;prefs;click ItemWaku01;click MokuHamebtn01;show Panehame01;prefs;"
 			+ "click MokuHamebtn01;show Panehame01;show ItemWaku01;prefs;click ItemWaku03;click MokuHamebtn01;click ItemWaku04;click MokuHamebtn02;"
 			+ "click ItemWaku01;click MokuHamebtn03;click ItemWaku02;click MokuHamebtn04;show Panehame01;show Panehame02;show Panehame03;show Panehame04;"
 			+ "show MokuHamebtn01;show Toub033;show ItemWakuSS;prefs");
@@ -101,8 +106,7 @@ public class PuzzleTests
 		Assert.Equal("prefs Item02=3 Item05=1 Item10=1 Item13=1 MokuFlug01=1 SceneNO=17", prefs[1]);
 		Assert.Equal("prefs Item02=1 Item05=1 Item10=1 Item13=1 MokuFlug01=0 SceneNO=17", prefs[2]);
 		Assert.Equal("prefs Item02=3 Item05=3 Item10=3 Item13=3 MokuFlug01=3 MokuFlug02=4 MokuFlug03=1 MokuFlug04=2 SceneNO=17", prefs[3]);
-		Assert.Contains("sprite Texture02", Game.Lines(output, "Panehame01:")[0]);
-		Assert.Contains("sprite Texture01", Game.Lines(output, "Panehame01:")[1]);
+		Assert.Equal(new[] { "Texture01", "Texture02", "Texture01" }, Game.Field(output, "Panehame01", "sprite").Take(3));
 		Assert.Contains("sprite Texture02", Game.Lines(output, "ItemWaku01:")[0]);
 		Game.Shows(output, ("Panehame01", "sprite Texture04"), ("Panehame02", "sprite Texture03"), ("Panehame03", "sprite Texture02"), ("Panehame04", "sprite Texture05"),
 			("MokuHamebtn01", ": none"), ("Toub033", "collider on"), ("ItemWakuSS", "local (0, 15, 10)"));

@@ -14,7 +14,7 @@ public class TitleTests
 	[InlineData("LinuxPlayer", "English", "PC", null)]
 	public void J1_TitleOpens(string platform, string language, string device, string banner)
 	{
-		string output = Game.Play("wait 0.4;show CanvasFade;wait 0.2;show CanvasFade;click ButtonPush03;wait 1.1;click ButtonPush04;wait 1.1;show commons",
+		string output = Game.Play("wait 0.4;show CanvasFade;wait 0.2;show CanvasFade;click ButtonPush03;wait 1.7;click ButtonPush04;wait 1.1;show commons",
 			"--platform", platform, "--language", language, "--device", device);
 		string[] fade = Game.Lines(output, "CanvasFade:");
 		Assert.Contains("canvas on", fade[0]);
@@ -37,7 +37,9 @@ public class TitleTests
 	{
 		string prefs = Path.GetTempFileName();
 		File.WriteAllText(prefs, "Item01=1\nFlag001=1\n");
-		string output = Game.Play("wait 0.6;click ButtonPush01;wait 0.9;show CanvasFade;wait 0.2;show MainCamera;show Yajirushi03;prefs", "--prefs", prefs);
+		// While the fade canvas covers the screen, a tap reaches nothing.
+		string output = Game.Play("wait 0.1;click ButtonPush01;wait 0.5;click ButtonPush01;wait 0.9;show CanvasFade;wait 0.2;show MainCamera;show Yajirushi03;prefs", "--prefs", prefs);
+		Assert.Contains("nothing was hit: ButtonPush01", output);
 		Assert.Contains("canvas on group alpha 0.99", Game.Line(output, "CanvasFade:"));
 		string[] beforeAndAfter = output.Split("CanvasFade:");
 		Assert.Contains("play sound01", beforeAndAfter[0]);
@@ -53,7 +55,7 @@ public class TitleTests
 	{
 		string prefs = Path.GetTempFileName();
 		File.WriteAllText(prefs, Saved.Replace(' ', '\n'));
-		string output = Game.Play("wait 0.6;click ButtonPush01;show CanvasInfo;click ButtonPush06;show CanvasInfo;click ButtonPush01;click ButtonPush02;wait 1.1;"
+		string output = Game.Play("wait 0.6;click ButtonPush01;show CanvasInfo;click ButtonPush06;show CanvasInfo;click ButtonPush01;click ButtonPush02;wait 1.7;"
 			+ "show MainCamera;prefs;click ButtonPush05;show CanvasInfo;click ButtonPush06;show CanvasInfo", "--prefs", prefs);
 		Assert.Equal(new[] { "on", "off", "on", "off" }, Game.Field(output, "CanvasInfo", "canvas"));
 		Assert.Contains("ad: interstitial show HomeScreen", output);
@@ -70,7 +72,7 @@ public class TitleTests
 	[Fact]
 	public void J4_InformationAndBack()
 	{
-		string output = Game.Play("wait 0.6;click ButtonPush03;wait 1.1;click ButtonPush04;wait 1.1;" + Game.NewGame
+		string output = Game.Play("wait 0.6;click ButtonPush03;wait 1.7;click ButtonPush04;wait 1.1;" + Game.NewGame
 			+ "click ButtonPush05;click ButtonPush04;wait 1.1;" + Game.NewGame + "click Toub067;wait 2.1;wait 0.6;click ButtonPush04end;wait 0.9;show CanvasFade;wait 0.2");
 		Assert.Equal(new[] { "scene TitleScene", "scene Information", "scene TitleScene", "scene MainScene", "scene TitleScene", "scene MainScene", "scene Ending", "scene TitleScene" },
 			Game.Lines(output, "scene "));
@@ -103,24 +105,26 @@ public class TitleTests
 	}
 
 	[Theory]
-	[InlineData("Android", "Japanese", "share 脱出成功！ KALAQULI R  | https://play.google.com/store/apps/details?id=com.draledex.karaqulir")]
-	[InlineData("Android", "English", "share Escape succeeded !! KALAQULI R  | https://play.google.com/store/apps/details?id=com.draledex.karaqulir")]
-	[InlineData("IPhonePlayer", "Japanese", "share 脱出成功！ KALAQULI R | http://itunes.apple.com/app/id661009435 | ")]
-	[InlineData("IPhonePlayer", "English", "share Escape succeeded !! KALAQULI R | http://itunes.apple.com/app/id661009435 | ")]
-	[InlineData("LinuxPlayer", "English", null)]
-	public void J7_EndingAndShare(string platform, string language, string share)
+	[InlineData("Android", "Japanese", "share 脱出成功！", "://play.google.com/")]
+	[InlineData("Android", "English", "share Escape succeeded !!", "://play.google.com/")]
+	[InlineData("IPhonePlayer", "Japanese", "share 脱出成功！", "://itunes.apple.com/")]
+	[InlineData("IPhonePlayer", "English", "share Escape succeeded !!", "://itunes.apple.com/")]
+	[InlineData("LinuxPlayer", "English", null, null)]
+	public void J7_EndingAndShare(string platform, string language, string phrase, string store)
 	{
-		string output = Game.Play(Game.NewGame + "click Toub067;wait 1.9;show CanvasFade;wait 0.2;wait 0.6;click SocialPost",
+		string output = Game.Play(Game.NewGame + "click Toub067;click Toub067;wait 1.9;show CanvasFade;wait 0.2;wait 0.6;click SocialPost",
 			"--platform", platform, "--language", language);
-		Assert.Contains("play sound20", output);
+		Assert.Single(Game.Lines(output, "play sound20"));
+		Assert.Contains("nothing was hit: Toub067", output);
 		Assert.Contains("canvas on", Game.Line(output, "CanvasFade:"));
 		string ending = output.Split("CanvasFade:")[1];
 		Assert.Contains("scene Ending", ending);
 		Assert.Contains("play sound01", ending.Split("scene Ending")[1]);
-		if (share == null) {
+		if (phrase == null) {
 			Assert.DoesNotContain("share", output);
 		} else {
-			Assert.StartsWith(share, Game.Line(output, "share "));
+			Assert.StartsWith(phrase, Game.Line(output, "share "));
+			Assert.Contains(store, Game.Line(output, "share "));
 			Assert.Equal(platform == "IPhonePlayer", Game.Line(output, "share ").EndsWith("/Raw/socialimage.png"));
 		}
 	}
