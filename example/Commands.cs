@@ -1,5 +1,5 @@
 // The command reader: one command a line, so that a file of them can be piped in. Taps and drags
-// reach an object only as Press checks.
+// reach an object only as Hit checks.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,7 +29,9 @@ public static class Commands
 				Press(w[1], go => {
 					Send<IPointerDownHandler>(go, h => h.OnPointerDown(new PointerEventData()));
 					EngineHost.RunSeconds(Number(w[2]));
-					Send<IPointerClickHandler>(go, h => h.OnPointerClick(new PointerEventData()));
+					// Released over what was pressed: a click, as in Unity.
+					if (Hit(w[1]) == go)
+						Send<IPointerClickHandler>(go, h => h.OnPointerClick(new PointerEventData()));
 				});
 				break;
 			case "drag":
@@ -57,21 +59,27 @@ public static class Commands
 
 	static float Number(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
-	/// <summary>Hit: the object exists, its collider and image, if any, are enabled, no canvas on it or above it is off,
-	/// and CanvasFade is not covering the screen.</summary>
 	static void Press(string name, Action<GameObject> act)
+	{
+		GameObject go = Hit(name);
+		if (go != null)
+			act(go);
+		else
+			Console.WriteLine("nothing was hit: " + name);
+		EngineHost.ReleaseMouse();
+		EngineHost.Frame();
+	}
+
+	/// <summary>The named object, if it is hit: it exists, its collider and image, if any, are enabled, no canvas on it
+	/// or above it is off, and CanvasFade is not covering the screen.</summary>
+	static GameObject Hit(string name)
 	{
 		GameObject go = GameObject.Find(name);
 		bool hit = go != null && go.GetComponent<BoxCollider>()?.enabled != false && go.GetComponent<Image>()?.enabled != false
 			&& GameObject.Find("CanvasFade")?.GetComponent<Canvas>().enabled != true;
 		for (Transform t = go?.transform; hit && t != null; t = t.parent)
 			hit = t.gameObject.GetComponent<Canvas>()?.enabled != false;
-		if (hit)
-			act(go);
-		else
-			Console.WriteLine("nothing was hit: " + name);
-		EngineHost.ReleaseMouse();
-		EngineHost.Frame();
+		return hit ? go : null;
 	}
 
 	static void Send<T>(GameObject go, Action<T> call) where T : class
