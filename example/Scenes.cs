@@ -49,7 +49,7 @@ public static class Scenes
 		foreach (string name in new[] { "ButtonPush02", "ButtonPush07", "ButtonPush06" })
 			Wire(Obj(name, info), ui);
 		Obj("Kazaguruma").AddComponent<AutoRotate>().angle = new Vector3(0, 0, -90);
-		DoTwnPinPong bob = Obj("Chochin", null, 2f, 1f).AddComponent<DoTwnPinPong>();
+		DoTwnPinPong bob = Obj("Chochin", null, 2f, 1f, 1.3f).AddComponent<DoTwnPinPong>();
 		bob.ZahyouY = 1.5f;
 		bob.PlayTimes = 1f;
 		KumoMoveing cloud = Obj("Kumo", null, 0f, 3f).AddComponent<KumoMoveing>();

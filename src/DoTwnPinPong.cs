@@ -8,9 +8,8 @@ public class DoTwnPinPong	: MonoBehaviour {
 
     void Start()
     {
-        // Only y changes, and z is dropped to 0 by the two-argument Vector3. A loop count of -1
-        // makes the yoyo run forever.
-        transform.DOMove(new Vector3(transform.position.x, ZahyouY), PlayTimes)
+        // Only y changes. A loop count of -1 makes the yoyo run forever.
+        transform.DOMove(new Vector3(transform.position.x, ZahyouY, transform.position.z), PlayTimes)
             .SetLoops(-1, LoopType.Yoyo);
     }
 

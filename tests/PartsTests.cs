@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -42,7 +41,8 @@ public class PartsTests
 		string output = Game.Play("show Chochin;wait 0.5;show Kumo;show Chochin;wait 0.5;show Kazaguruma;show Chochin;wait 0.2;show Kumo;wait 0.8;show Chochin;show TitleLogo;"
 			+ "click ToubOyaji;show ojibashiri03;show ToubOyaji;wait 0.5;show Kuruoyaji(Clone);wait 0.7;show ojibashiri03;show ToubOyaji;show Kuruoyaji(Clone)", "--language", language);
 		Assert.Contains("rotation -90", Game.Line(output, "Kazaguruma:"));
-		Assert.Equal(new[] { "1", "1.375", "1.5", "1" }, Game.Lines(output, "Chochin:").Select(l => l.Split(", ")[1]));
+		// It bobs on y and keeps its depth.
+		Assert.Equal(new[] { "(2, 1, 1.3)", "(2, 1.375, 1.3)", "(2, 1.5, 1.3)", "(2, 1, 1.3)" }, Game.Field(output, "Chochin", "position"));
 		Assert.Equal(new[] { "(-1.5, 3, 0)", "(0.45, 3, 1.3)" }, Game.Field(output, "Kumo", "position"));
 		Assert.Contains("image on " + logo, Game.Line(output, "TitleLogo:"));
 		Assert.Contains("play sound11", output);
