@@ -482,38 +482,38 @@ public class MainMove : MonoBehaviour
 				if (Selectitem == 1) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig01").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 2) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig02").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 3) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig03").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 4) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig04").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 5) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig05").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 6) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig06").GetComponent<Image> ().enabled = true;
 					// Item 6 and item 17 each have a second overlay image that is shown with the
 					// main one. BigImageDokasu hides both of these overlays as well.
@@ -521,81 +521,81 @@ public class MainMove : MonoBehaviour
 				} else if (Selectitem == 7) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig07").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 8) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig08").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 9) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig09").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 10) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig10").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 11) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig11").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 12) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig12").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 13) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig13").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 14) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig14").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 15) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig15").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 16) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig16").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 17) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig17").GetComponent<Image> ().enabled = true;
 					GameObject.Find ("ItemBig17cp").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 18) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig18").GetComponent<Image> ().enabled = true;
 				} else if (Selectitem == 19) {
 					BigImageDokasu ();
 					GameObject.Find ("SoundManegers").SendMessage ("SE_001");
-					GameObject aa = GameObject.Find ("CanvasItems");
-					aa.GetComponent<Canvas> ().enabled = true;
+					GameObject goCanvasItems = GameObject.Find ("CanvasItems");
+					goCanvasItems.GetComponent<Canvas> ().enabled = true;
 					GameObject.Find ("ItemBig19").GetComponent<Image> ().enabled = true;
 				}
 			}
@@ -835,8 +835,8 @@ public class MainMove : MonoBehaviour
 	/// </summary>
 	void Toub019()
 	{
-		int Toub010flag = PlayerPrefs.GetInt ("Item01");
-		if (Toub010flag == 2) {
+		int Toub019flag = PlayerPrefs.GetInt ("Item01");
+		if (Toub019flag == 2) {
 			PlayerPrefs.SetInt ("Item01", 3);
 			PlayerPrefs.SetInt ("Item02", 1);
 			GameObject.Find ("SoundManegers").SendMessage ("SE_003");
@@ -896,8 +896,8 @@ public class MainMove : MonoBehaviour
 	/// </summary>
 	void Toub025()
 	{
-		int Toub010flag = PlayerPrefs.GetInt ("Item09");
-		if (Toub010flag == 2) {
+		int Toub025flag = PlayerPrefs.GetInt ("Item09");
+		if (Toub025flag == 2) {
 			PlayerPrefs.SetInt ("Item09", 3);
 			GameObject.Find ("ItemWaku03").SendMessage ("ChangeT02");
 			GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
@@ -905,7 +905,7 @@ public class MainMove : MonoBehaviour
 
 			GameObject objPrefab = Resources.Load ("KunaiTobashi01") as  GameObject;
 			Instantiate (objPrefab, new Vector3 (126.5f,-46f, 0), Quaternion.identity);
-		} else if (Toub010flag != 3) {
+		} else if (Toub025flag != 3) {
 			Toub026 ();
 		}
 	}
@@ -1125,8 +1125,8 @@ public class MainMove : MonoBehaviour
 	/// </summary>
 	void Toub039()
 	{
-		GameObject Toub039 = GameObject.Find ("sliddoor04");
-		if (Toub039.transform.position.x > 21.21f) {
+		GameObject sliddoor04 = GameObject.Find ("sliddoor04");
+		if (sliddoor04.transform.position.x > 21.21f) {
 			GameObject.Find ("SoundManegers").SendMessage ("SE_003");
 			PlayerPrefs.SetInt ("Item06", 1);
 			Destroy (GameObject.Find("Toub039"));
@@ -1207,8 +1207,8 @@ public class MainMove : MonoBehaviour
 		GameObject.Find ("Toub048").GetComponent<BoxCollider> ().enabled = true;
 		GameObject.Find ("Bg2303").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
 
-		int Toub044flag = PlayerPrefs.GetInt ("Item08");
-		if (Toub044flag >= 1) {
+		int Toub046flag = PlayerPrefs.GetInt ("Item08");
+		if (Toub046flag >= 1) {
 		} else {
 			GameObject.Find ("Toub049").GetComponent<BoxCollider> ().enabled = true;
 			GameObject.Find ("Bg2304").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
@@ -1300,8 +1300,8 @@ public class MainMove : MonoBehaviour
 
 	void Toub053()
 	{
-		int Toub044flag = PlayerPrefs.GetInt ("Item12");
-		if (Toub044flag == 2) {
+		int Toub053flag = PlayerPrefs.GetInt ("Item12");
+		if (Toub053flag == 2) {
 			GameObject.Find ("SoundManegers").SendMessage ("SE_004");
 			PlayerPrefs.SetInt ("Item12", 3);
 			GameObject.Find ("ItemWaku03").SendMessage ("ChangeT08");
@@ -1320,8 +1320,8 @@ public class MainMove : MonoBehaviour
 	/// </summary>
 	void Toub054()
 	{
-		GameObject Toub044flag = GameObject.Find ("sliddoor05");
-		if (Toub044flag.transform.position.x <= 17.6f) {
+		GameObject sliddoor05 = GameObject.Find ("sliddoor05");
+		if (sliddoor05.transform.position.x <= 17.6f) {
 			PlayerPrefs.SetInt ("SceneNO", 25);
 			GameObject.Find ("SoundManegers").SendMessage ("SE_019");
 			GameObject.Find ("UIEventHandler").SendMessage ("CameraPositionLoad");
@@ -1391,8 +1391,8 @@ public class MainMove : MonoBehaviour
 
 	void Toub060()
 	{
-		int T008flag = PlayerPrefs.GetInt ("Item04");
-		if (T008flag == 2) {
+		int T060flag = PlayerPrefs.GetInt ("Item04");
+		if (T060flag == 2) {
 			GameObject.Find ("SoundManegers").SendMessage("SE_016");
 			PlayerPrefs.SetInt ("Item04", 3);
 			GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
@@ -1773,8 +1773,8 @@ public class MainMove : MonoBehaviour
 				GameObject.Find ("SoundManegers").SendMessage ("SE_004");
 				Destroy (GameObject.Find ("btnwbbs"));
 				PlayerPrefs.SetInt ("Flag006", 1);
-				GameObject Hashigoon2 = GameObject.Find ("Toub062");
-				Hashigoon2.transform.DOLocalMove(new Vector3(110f, -60.8f, 0), 0.3f);
+				GameObject Toub062 = GameObject.Find ("Toub062");
+				Toub062.transform.DOLocalMove(new Vector3(110f, -60.8f, 0), 0.3f);
 				// The collider is enabled after the 0.3-second tween so the item cannot be tapped
 				// while it is moving.
 				Invoke ("btnwbbsHanbetsuChien", 0.3f);
@@ -2212,11 +2212,11 @@ public class MainMove : MonoBehaviour
 	/// </summary>
 	void ItemWaku01()
 	{
-		int T016flag = PlayerPrefs.GetInt ("Item01");
-		if (T016flag == 1 || T016flag == 2) {
+		int T001flag = PlayerPrefs.GetInt ("Item01");
+		if (T001flag == 1 || T001flag == 2) {
 			Selectitem = 1;
 			LongPressCheck();
-			if (T016flag == 1) {
+			if (T001flag == 1) {
 				Sentakukaijyo ();
 				PlayerPrefs.SetInt ("Item01", 2);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
@@ -2224,7 +2224,7 @@ public class MainMove : MonoBehaviour
 				// The frame is moved onto this slot's position. Slots are 1.1 units apart along x
 				// at y -3.4, and y 15 places it off-screen.
 				ItemWakuSS.transform.localPosition = new Vector3(-2.2f, -3.4f, 10);
-			} else if (T016flag == 2) {
+			} else if (T001flag == 2) {
 				PlayerPrefs.SetInt ("Item01", 1);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
@@ -2232,51 +2232,51 @@ public class MainMove : MonoBehaviour
 			}
 		}
 
-		int T002info = PlayerPrefs.GetInt ("Item02");
-		if (T002info == 1 || T002info == 2) {
+		int T002flag = PlayerPrefs.GetInt ("Item02");
+		if (T002flag == 1 || T002flag == 2) {
 			Selectitem = 2;
 			LongPressCheck();
-			if (T002info == 1) {
+			if (T002flag == 1) {
 				Sentakukaijyo ();
 				PlayerPrefs.SetInt ("Item02", 2);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
 				ItemWakuSS.transform.localPosition = new Vector3(-2.2f, -3.4f, 10);
-			} else if (T002info == 2) {
+			} else if (T002flag == 2) {
 				PlayerPrefs.SetInt ("Item02", 1);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
 				ItemWakuSS.transform.localPosition = new Vector3(0, 15f, 10);
 			}
 		}
-		int T002flag = PlayerPrefs.GetInt ("Item03");
-		if (T002flag == 1 || T002flag == 2) {
+		int T003flag = PlayerPrefs.GetInt ("Item03");
+		if (T003flag == 1 || T003flag == 2) {
 			Selectitem = 3;
 			LongPressCheck();
-			if (T002flag == 1) {
+			if (T003flag == 1) {
 				Sentakukaijyo ();
 				PlayerPrefs.SetInt ("Item03", 2);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
 				ItemWakuSS.transform.localPosition = new Vector3(-2.2f, -3.4f, 10);
-			} else if (T002flag == 2) {
+			} else if (T003flag == 2) {
 				PlayerPrefs.SetInt ("Item03", 1);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
 				ItemWakuSS.transform.localPosition = new Vector3(0, 15f, 10);
 			}
 		}
-		int T030flag = PlayerPrefs.GetInt ("Item04");
-		if (T030flag == 1 || T030flag == 2) {
+		int T004flag = PlayerPrefs.GetInt ("Item04");
+		if (T004flag == 1 || T004flag == 2) {
 			Selectitem = 4;
 			LongPressCheck();
-			if (T030flag == 1) {
+			if (T004flag == 1) {
 				Sentakukaijyo ();
 				PlayerPrefs.SetInt ("Item04", 2);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
 				ItemWakuSS.transform.localPosition = new Vector3(-2.2f, -3.4f, 10);
-			} else if (T030flag == 2) {
+			} else if (T004flag == 2) {
 				PlayerPrefs.SetInt ("Item04", 1);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
@@ -2286,34 +2286,34 @@ public class MainMove : MonoBehaviour
 	}
 	void ItemWaku02()
 	{
-		int T003flag = PlayerPrefs.GetInt ("Item05");
-		if (T003flag == 1 || T003flag == 2) {
+		int T005flag = PlayerPrefs.GetInt ("Item05");
+		if (T005flag == 1 || T005flag == 2) {
 			Selectitem = 5;
 			LongPressCheck();
-			if (T003flag == 1) {
+			if (T005flag == 1) {
 				Sentakukaijyo ();
 				PlayerPrefs.SetInt ("Item05", 2);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
 				ItemWakuSS.transform.localPosition = new Vector3(-1.1f, -3.4f, 10);
-			} else if (T003flag == 2) {
+			} else if (T005flag == 2) {
 				PlayerPrefs.SetInt ("Item05", 1);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
 				ItemWakuSS.transform.localPosition = new Vector3(0, 15f, 10);
 			}
 		}
-		int T004flag = PlayerPrefs.GetInt ("Item06");
-		if (T004flag == 1 || T004flag == 2) {
+		int T006flag = PlayerPrefs.GetInt ("Item06");
+		if (T006flag == 1 || T006flag == 2) {
 			Selectitem = 6;
 			LongPressCheck();
-			if (T004flag == 1) {
+			if (T006flag == 1) {
 				Sentakukaijyo ();
 				PlayerPrefs.SetInt ("Item06", 2);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
 				ItemWakuSS.transform.localPosition = new Vector3(-1.1f, -3.4f, 10);
-			} else if (T004flag == 2) {
+			} else if (T006flag == 2) {
 				PlayerPrefs.SetInt ("Item06", 1);
 				GameObject.Find("SoundManegers").SendMessage("SE_001");
 				GameObject ItemWakuSS = GameObject.Find("ItemWakuSS");
