@@ -481,8 +481,8 @@ public class UIEventHandler : MonoBehaviour
             CamPosY = -40;
             // Entering this room snaps the sliding door object to a fixed spot just above the
             // camera row. This happens on every visit, not only the first one.
-            GameObject goSliding05 = GameObject.Find("sliddoor03");
-            goSliding05.transform.localPosition = new Vector3(70f, -39f, 0f);
+            GameObject goSliding03 = GameObject.Find("sliddoor03");
+            goSliding03.transform.localPosition = new Vector3(70f, -39f, 0f);
         }
         else if (SceneNOs == 9)
         {
@@ -578,10 +578,10 @@ public class UIEventHandler : MonoBehaviour
         }
         else if (SceneNOs == 26)
         {
-            int TTFlag29 = PlayerPrefs.GetInt("TTFlag");
+            int TTFlag = PlayerPrefs.GetInt("TTFlag");
             // With TTFlag equal to 1, the view drops to the y = −80 row instead of the usual −60.
             // Room 29 reads the same flag.
-            if (TTFlag29 == 1)
+            if (TTFlag == 1)
             {
                 //下を春風でふさいでいないとき
                 CamPosX = 90;
@@ -608,8 +608,8 @@ public class UIEventHandler : MonoBehaviour
         }
         else if (SceneNOs == 29)
         {
-            int TTFlag31 = PlayerPrefs.GetInt("TTFlag");
-            if (TTFlag31 == 1)
+            int TTFlag = PlayerPrefs.GetInt("TTFlag");
+            if (TTFlag == 1)
             {
                 //左を春風でふさいでいないとき
                 CamPosX = 120;

@@ -20,10 +20,10 @@ public class Yaritobashi002 : MonoBehaviour
     {
         //SE_011を鳴らす。
         GameObject.Find("SoundManegers").SendMessage("SE_011");
-        GameObject ninja29 = GameObject.Find("ninja001");
+        GameObject ninja001 = GameObject.Find("ninja001");
         // The target fades out over 2 s. Toub025 is destroyed only after that fade, in Chien2,
         // while Toub026 is removed immediately.
-        ninja29.GetComponent<Renderer>().material.DOFade(0, 2);
+        ninja001.GetComponent<Renderer>().material.DOFade(0, 2);
         Destroy(GameObject.Find("Toub026"));
         // The thrown object is hidden at once but kept alive until Chien2 runs.
         this.GetComponent<Renderer>().material.DOFade(0, 0);

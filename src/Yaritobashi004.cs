@@ -20,13 +20,13 @@ public class Yaritobashi004 : MonoBehaviour
     {
         //SE_011を鳴らす。
         GameObject.Find("SoundManegers").SendMessage("SE_011");
-        GameObject ninja42 = GameObject.Find("ninja002");
-        ninja42.GetComponent<Renderer>().material.DOFade(0 , 2);
+        GameObject ninja002 = GameObject.Find("ninja002");
+        ninja002.GetComponent<Renderer>().material.DOFade(0 , 2);
         Destroy(GameObject.Find("Toub047"));
         this.GetComponent<Renderer>().material.DOFade(0, 0);
-        GameObject sof42 = GameObject.Find("Fukitutu");
+        GameObject Fukitutu = GameObject.Find("Fukitutu");
         // The second object fades in 1.9 s, which ends just before Chien2 runs at 2 s.
-        sof42.GetComponent<Renderer>().material.DOFade(0, 1.9f);
+        Fukitutu.GetComponent<Renderer>().material.DOFade(0, 1.9f);
         Invoke("Chien2", 2);
     }
 
