@@ -19,7 +19,7 @@ public class DrugHandler02 : MonoBehaviour, IBeginDragHandler, IDragHandler
 	public void OnDrag(PointerEventData eventData)
 	{
 		// マウスのドラッグ量を座標に加算
-		GetComponent<Transform> ().transform.position += new Vector3 ((0), eventData.delta.y / 120, 0);
+		transform.position += new Vector3 (0, eventData.delta.y / 120, 0);
 		//上方向も決める
 		if(transform.position.y <= Ysmall){
 			//変わらず・,上方向Ajdast

@@ -20,7 +20,7 @@ public class DrugHandlerSide : MonoBehaviour, IBeginDragHandler, IDragHandler
 	public void OnDrag(PointerEventData eventData)
 	{
 		// マウスのドラッグ量を座標に加算
-		GetComponent<Transform> ().transform.position += new Vector3 ((eventData.delta.x) / 120, 0,0);
+		transform.position += new Vector3 (eventData.delta.x / 120, 0,0);
 		//上方向も決める
 		if(transform.position.x <= Xsmall){
 			//変わらず・,上方向Ajdast
