@@ -98,14 +98,13 @@ public static class Scenes
 			.Concat(Enumerable.Range(1, 6).Select(n => ("ShikakubtnsT" + n, (Transform)null)));
 		foreach ((string name, Transform parent) in taps)
 			Collider(SpriteObj(name, 1f, 0f, 0f, 0f, parent), !tapsOff.Contains(name)).AddComponent<ClickHandler>();
-		// A solved puzzle's taps go with the one that MainMove destroys.
-		foreach ((string name, string parent) in new[] { ("Toub029", "Toub028"), ("Toub030", "Toub028"), ("TouCC02", "TouCC01"), ("TouCC03", "TouCC01") })
-			GameObject.Find(name).transform.SetParent(GameObject.Find(parent).transform);
-
 		foreach (string name in clear)
 			SpriteObj(name, 0f);
 		foreach (string name in opaque)
 			SpriteObj(name, 1f);
+		// A solved puzzle's taps, and a felled ninja, go with the one that MainMove destroys.
+		foreach ((string name, string parent) in new[] { ("Toub029", "Toub028"), ("Toub030", "Toub028"), ("TouCC02", "TouCC01"), ("TouCC03", "TouCC01"), ("ninja001", "Toub025"), ("ninja002", "Toub044") })
+			GameObject.Find(name).transform.SetParent(GameObject.Find(parent).transform);
 		foreach (string name in pictures)
 			Pictures(SpriteObj(name, 1f), !name.StartsWith("kami"));
 		for (int i = 1; i <= 11; i++)

@@ -183,6 +183,7 @@ public class MainSceneTests
 			("Hirakidoor02", ": none"), ("Mikazukisan03", "color (1, 1, 1, 1)"), ("Toub027", "collider on"), ("Chichin02", ": none"), ("Toub058", ": none"),
 			("Toub064", "collider on"), ("Tottehenka02b", "color (1, 1, 1, 0)"), ("Tottehenka03a", "color (1, 1, 1, 1)"),
 			("Toub044", ": none"), ("Toub047", ": none"), ("Toub025", ": none"), ("Toub026", ": none"), ("ItemWaku05", "sprite Texture05"),
+			("ninja001", ": none"), ("ninja002", ": none"),
 		};
 		string output = Game.Resume("SceneNO=29 Flag004=1 Flag005=1 Flag006=1 Flag007=1 MokuFlug01=3 MokuFlug02=4 MokuFlug03=1 MokuFlug04=2 Item04=3 KamiFlag=1 "
 			+ "Item11=3 Item12=3 Item16=3 Item18=3 TTFlag=1 Item08=3 Item09=3", string.Concat(restored.Select(r => "show " + r.name + ";")) + "show MainCamera");

@@ -138,8 +138,8 @@ public class PuzzleTests
 	{
 		string output = Game.Play(Game.NewGame + "click Toub026;show YariTobashi(Clone);wait 2;show YariTobashi(Clone);click Toub047;show YariTobashi2(Clone);"
 			+ "click Toub012;click Toub025;show YariTobashi(Clone);click ItemWaku03;click Toub025;show KunaiTobashi01(Clone);wait 1;show Toub026;show Toub025;"
-			+ "wait 2;show Toub025;show ninja001;show KunaiTobashi01(Clone);click Toub046;click Toub049;click Toub044;show YariTobashi2(Clone);click ItemWaku02;click Toub044;"
-			+ "show Fukitutu;wait 0.7;show Toub047;show Toub044;wait 2;show Toub044;show ninja002;show Fukitutu;prefs");
+			+ "wait 1;show ninja001;wait 1;show Toub025;show ninja001;show KunaiTobashi01(Clone);click Toub046;click Toub049;click Toub044;show YariTobashi2(Clone);click ItemWaku02;click Toub044;"
+			+ "show Fukitutu;wait 0.7;show Toub047;show Toub044;wait 1;show ninja002;wait 1;show Toub044;show ninja002;show Fukitutu;prefs");
 		Assert.DoesNotContain(": none", Game.Lines(output, "YariTobashi(Clone):")[0]);
 		Assert.Contains(": none", Game.Lines(output, "YariTobashi(Clone):")[1]);
 		Assert.DoesNotContain(": none", Game.Lines(output, "YariTobashi(Clone):")[2]);
@@ -148,8 +148,10 @@ public class PuzzleTests
 		Assert.DoesNotContain(": none", Game.Lines(output, "Toub025:")[0]);
 		Assert.Contains("color (1, 1, 1, 1)", Game.Lines(output, "Fukitutu:")[0]);
 		Assert.DoesNotContain(": none", Game.Lines(output, "Toub044:")[0]);
-		Game.Shows(output, ("Toub026", ": none"), ("Toub025", ": none"), ("ninja001", "material alpha 0"), ("KunaiTobashi01(Clone)", ": none"), ("YariTobashi2(Clone)", "position"),
-			("Toub047", ": none"), ("Toub044", ": none"), ("ninja002", "material alpha 0"), ("Fukitutu", "material alpha 0"));
+		// A felled ninja fades, then goes with its Toub.
+		Assert.All(new[] { "ninja001:", "ninja002:" }, ninja => Assert.Matches(@"material alpha 0\.[1-9]", Game.Lines(output, ninja)[0]));
+		Game.Shows(output, ("Toub026", ": none"), ("Toub025", ": none"), ("ninja001", ": none"), ("KunaiTobashi01(Clone)", ": none"), ("YariTobashi2(Clone)", "position"),
+			("Toub047", ": none"), ("Toub044", ": none"), ("ninja002", ": none"), ("Fukitutu", "material alpha 0"));
 		Assert.Equal("prefs Item08=3 Item09=3", Prefs(output));
 		Assert.Equal(6, Game.Lines(output, "play sound14").Length);
 		Assert.Equal(2, Game.Lines(output, "play sound11").Length);
